@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+namespace Objects
+{
+    /// <summary>
+    /// A filed document; related records are written to XML only by their integer ids, never as
+    /// nested objects.
+    /// </summary>
+    public class Document
+    {
+        [XmlAttribute("id")]
+        public int id { get; set; }
+        [XmlAttribute("name")]
+        public string name { get; set; }
+        [XmlAttribute("account")]
+        public int accountid { get; set; }
+        /// <summary>
+        /// XmlIgnore keeps the navigation object out of the XML, so it must be reloaded from
+        /// accountid after reading.
+        /// </summary>
+        [XmlIgnore]
+        public Account Account { get; set; }
+        [XmlAttribute("company")]
+        public int companyid { get; set; }
+        [XmlIgnore]
+        public Company Company { get; set; }
+        [XmlAttribute("stakeholder")]
+        public int stakeholderid { get; set; }
+        [XmlIgnore]
+        object Stakeholder { get; set; }
+        /// <summary>
+        /// DataType "date" writes only the calendar day, so any time of day is lost on a round
+        /// trip.
+        /// </summary>
+        [XmlAttribute("datestart", DataType = "date")]
+        public DateTime date { get; set; }
+        [XmlAttribute("subject")]
+        public string subject { get; set; }
+        [XmlAttribute("protocol")]
+        public string protocol { get; set; }
+        [XmlAttribute("name")]
+        public string reference { get; set; }
+        /// <summary>
+        /// Nullable; when null, no text attribute is written.
+        /// </summary>
+        [XmlAttribute("text")]
+        public string? text { get; set; }
+        [XmlAttribute("guid")]
+        public List<SaveDto> guid { get; set; }
+        [XmlIgnore]
+        object details { get; set; }
+
+    }
+}
