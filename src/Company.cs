@@ -342,7 +342,7 @@ namespace Objects
 
         [XmlArray("WorkShedules")]
         [XmlArrayItem("WorkShedule")]
-        public List<WorkShedule> WorkShedules { get; set; }
+        public List<ConfigItem> WorkShedules { get; set; }
 
         public Attendances Attendances { get; set; }
     }
@@ -350,27 +350,27 @@ namespace Objects
     public class Deductions
     {
         [XmlElement("Contribution")]
-        public List<ContributionDefinition>? Contributions { get; set; }
+        public List<ConfigItem>? Contributions { get; set; }
         public Repayments? Repayments { get; set; }
     }
 
     public class Repayments
     {
         [XmlElement("Group")]
-        public List<RepaymentGroup>? Groups { get; set; }
+        public List<ConfigGroup>? Groups { get; set; }
     }
 
     [XmlRoot("WorkShedules")]
     public class WorkShedules
     {
         [XmlElement("WorkShedule")]
-        public List<WorkShedule> Items { get; set; }
+        public List<ConfigItem> Items { get; set; }
     }
 
     public class Attendances
     {
         [XmlElement("Attendance")]
-        public List<AttendanceItem> Items { get; set; }
+        public List<AttendanceSet> Items { get; set; }
     }
 
     public class AttendanceSet
@@ -379,7 +379,7 @@ namespace Objects
         public string date { get; set; }
 
         [XmlElement("Rule")]
-        public List<AttendanceRule> Rules { get; set; }
+        public List<ConfigItem> Rules { get; set; }
     }
 
     public class SettingsImportDto

@@ -21,6 +21,20 @@ namespace Objects
         /// </summary>
         public int SelectedCard { get; set; } = 1;
     }
+    /// <summary>
+    /// One contact card holding its Item entries directly, with no wrapper element.
+    /// </summary>
+    public class Card
+    {
+        [XmlAttribute("id")]
+        public int id { get; set; }
+
+        [XmlAttribute("stringid")]
+        public string? stringid { get; set; }
+
+        [XmlElement("Item")]
+        public List<CardItem> Items { get; set; }
+    }
     public class CardItem
     {
         [XmlAttribute("id")]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Xml.Linq;
 using System.Xml.Serialization;
 namespace Objects
 {
@@ -50,6 +51,27 @@ namespace Objects
         public List<SaveDto> guid { get; set; }
         [XmlIgnore]
         object details { get; set; }
+        [XmlAttribute("type")]
+        public string Type { get; set; }
 
+        /// <summary>
+        /// Builds one Document from the attributes of one Document element; numbers and the date
+        /// are read in invariant form, and a missing attribute leaves its member at the default.
+        /// guid is not read.
+        /// </summary>
+        public static Document FromXml(XElement element) => new Document
+        {
+            id = (int?)element.Attribute("id") ?? 0,
+            name = (string)element.Attribute("name"),
+            accountid = (int?)element.Attribute("account") ?? 0,
+            companyid = (int?)element.Attribute("company") ?? 0,
+            stakeholderid = (int?)element.Attribute("stakeholder") ?? 0,
+            date = (DateTime?)element.Attribute("datestart") ?? default,
+            subject = (string)element.Attribute("subject"),
+            protocol = (string)element.Attribute("protocol"),
+            reference = (string)element.Attribute("reference"),
+            text = (string)element.Attribute("text"),
+            Type = (string)element.Attribute("type"),
+        };
     }
 }

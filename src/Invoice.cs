@@ -22,7 +22,7 @@ namespace Objects
         public decimal Vat { get; set; }
         public decimal WithHolding { get; set; }
         public decimal ExchangeRate { get; set; }
-        public List<InvoiceDetail> Details { get; set; }
+        public List<Detail> Details { get; set; }
         /// <summary>
         /// Each entry is one payment against this invoice.
         /// </summary>

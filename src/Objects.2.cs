@@ -241,8 +241,8 @@ namespace Objects
         public string ParentId { get; set; }
         public string name {get;set;}
         public bool Expanded {get;set;}
-        public Assembly Model {get;set;}
-        public List<Assembly> Assemblies {get;set;}
+        public Model Model {get;set;}
+        public List<Model> Assemblies {get;set;}
         public List<TreeNode> Children { get; set; } = new();
         public Part Part {get;set;}
 

@@ -147,6 +147,20 @@ namespace Objects {
     }
 
     /// <summary>
+    /// What a panel, tab or control shows: its type, features, grid columns, tabs, controls,
+    /// context menu and content.
+    /// </summary>
+    public class Component {
+        public string? Type { get; set; }
+        public Features? Features { get; set; }
+        public List<Column>? Columns { get; set; }
+        public List<Tab>? Tabs { get; set; }
+        public List<Control>? Controls { get; set; }
+        public CntxMenu? CntxMenu { get; set; }
+        public Content? Content { get; set; }
+    }
+
+    /// <summary>
     /// EventGroups, Events and Event form a three-level XML tree. The lists use XmlElement, so each
     /// item appears inline with no wrapper element.
     /// </summary>
@@ -444,6 +458,8 @@ namespace Objects {
     public class Bank: Identity{
 
     }
+    public class Country : Identity { }
+    public class Inventory : Identity { }
     public class BankAccount{
         public int? id { get; set; }
         public string? name { get; set; }

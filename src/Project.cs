@@ -34,4 +34,14 @@ namespace Objects
         public List<PDrawing> Drawings { get; set; }
         public string xml { get; set; }
     }
+
+    /// <summary>
+    /// A drawing file of a project, referenced by id, name and guid.
+    /// </summary>
+    public class PDrawing
+    {
+        [XmlAttribute("id")] public int id { get; set; }
+        [XmlAttribute("name")] public string name { get; set; }
+        [XmlAttribute("guid")] public string guid { get; set; }
+    }
 }
