@@ -30,11 +30,11 @@ public class Columns {
     /// the list length.
     /// </summary>
     [XmlElement("Column")]
-    public List<Column> Items { get; set; }
+    public List<WebColumn> Items { get; set; }
 }
 
 /// <summary>
-/// Shaped like a column, but the Columns list holds Column, not this type.
+/// One layout column of a page, read from a Column element's attributes.
 /// </summary>
 public class WebColumn {
     [XmlAttribute("id")]
