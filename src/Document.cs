@@ -40,14 +40,14 @@ namespace Objects
         public string subject { get; set; }
         [XmlAttribute("protocol")]
         public string protocol { get; set; }
-        [XmlAttribute("name")]
+        [XmlAttribute("reference")]
         public string reference { get; set; }
         /// <summary>
         /// Nullable; when null, no text attribute is written.
         /// </summary>
         [XmlAttribute("text")]
         public string? text { get; set; }
-        [XmlAttribute("guid")]
+        [XmlIgnore]
         public List<SaveDto> guid { get; set; }
         [XmlIgnore]
         object details { get; set; }
