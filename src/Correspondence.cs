@@ -13,7 +13,7 @@ public class Correspondence:Identity {
 	public Identity Sender { get; set; }
 	public Identity Recipient { get; set; }
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	DateTime? datum = new();
+	DateTime? datum;
 	public DateTime? date { get { return datum; } set { datum = value; } }
 	public string subject  { get; set; }
 	public string protocol { get; set; }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -20,7 +21,7 @@ public class DynamicXmlNode
     /// from absence.
     /// </summary>
     public int Int(string name) => int.TryParse(Attr(name), out var val) ? val : 0;
-    public decimal Decimal(string name) => decimal.TryParse(Attr(name), out var val) ? val : 0;
+    public decimal Decimal(string name) => decimal.TryParse(Attr(name), NumberStyles.Number, CultureInfo.InvariantCulture, out var val) ? val : 0;
     /// <summary>
     /// Parses with the current culture; failure gives DateTime.MinValue as the sentinel.
     /// </summary>

@@ -417,7 +417,7 @@ namespace Objects
                 return iso;
 
             // Försök decimal (valuta)
-            if (decimal.TryParse(value, out var dec))
+            if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out var dec))
                 return dec;
 
             // Försök int
@@ -475,7 +475,7 @@ namespace Objects
         // Konvertera till DTO med parent-refrens
         public XItemDto ToDto(XGroupDto parent) => new XItemDto
         {
-            Id = GetAttribute<string>("id") ?? string.Empty,
+            Id = GetAttribute("id")?.ToString() ?? string.Empty,
             name = GetAttribute<string>("name") ?? string.Empty,
             Properties = ToDictionary(),
             Parent = parent
