@@ -227,6 +227,23 @@ public class RecordTests
     }
 
     [Fact]
+    public void OverviewKeepsItsImageAndPlot()
+    {
+        var overview = Xml.RoundTrip<Overview>("""
+            <Overview use="housing" far="1.2">
+              <image><Filename>site.png</Filename></image>
+              <plot address="Main St 1" area="1200"><image><Filename>plot.png</Filename></image></plot>
+            </Overview>
+            """);
+
+        Assert.Equal(("housing", "1.2", "site.png"), (overview.use, overview.far, overview.image.Filename));
+        Assert.Equal(("Main St 1", "1200", "plot.png"), (overview.plot.address, overview.plot.area, overview.plot.image.Filename));
+    }
+
+    [Fact]
+    public void CorrespondenceWithoutADateHasNone() => Assert.Null(new Correspondence().date);
+
+    [Fact]
     public void WebPageReadsLayoutColumnAttributes()
     {
         var page = Xml.RoundTrip<WebPage>("""

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Globalization;
 using System.Text.Json;
 
 namespace Objects.Tests;
@@ -83,6 +84,11 @@ public class XTreeTests
         Assert.False(item.HasAttribute("empty"));
         Assert.Contains("empty", item.GetAttributenames());
         Assert.Equal($"guid: {guid}, date: 2024-03-05, amount: 12.00, paid: True, note: 05/03/2024", item.ToString());
+
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try { Assert.Equal(1250.50m, new XItem(new Dictionary<string, string> { ["amount"] = "1250.50" }).GetAttribute("amount")); }
+        finally { CultureInfo.CurrentCulture = culture; }
     }
 
     [Fact]
@@ -122,6 +128,8 @@ public class XTreeTests
         var item = group.Items[0];
         Assert.Same(group, item.Parent);
         Assert.Equal(("1", "Declaration", "customs", 1250.50m), (item.Id, item.name, item.ParentId, item.Properties["amount"]));
+        var guid = Guid.NewGuid().ToString();
+        Assert.Equal(guid, new XItem(new Dictionary<string, string> { ["id"] = guid }).ToDto(group).Id);
     }
 
     [Fact]

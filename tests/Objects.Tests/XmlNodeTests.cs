@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace Objects.Tests;
@@ -28,6 +29,11 @@ public class XmlNodeTests
         Assert.Equal((0, 0m, DateTime.MinValue), (order.Int("bad"), order.Decimal("missing"), order.Date("bad")));
         Assert.Equal(new[] { "Bolt", "Nut" }, order.ChildrenOf("Line").Select(l => l.Value));
         Assert.Equal("Bolt", order.Child("Line").Value);
+
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try { Assert.Equal(12.50m, order.Decimal("total")); }
+        finally { CultureInfo.CurrentCulture = culture; }
     }
 
     [Fact]
@@ -62,5 +68,8 @@ public class XmlNodeTests
         Assert.Equal(new[] { 1 }, documents.GetByType("invoice").Select(d => d.id));
         Assert.Single(documents.GetByType("letter"));
         Assert.Empty(documents.GetByType("memo"));
+
+        var written = Document.FromXml(XElement.Parse(Xml.Write(new Document { name = "INV-5", reference = "R-5", Type = "invoice", guid = new() { new SaveDto() } })));
+        Assert.Equal(("INV-5", "R-5", "invoice"), (written.name, written.reference, written.Type));
     }
 }
