@@ -1,25 +1,18 @@
-namespace Objects;
+using System.Collections.Generic;
 
-/// <summary>
-/// Employee payslip for one period with attendance, pay data, summary and settings.
-/// </summary>
-public class aPaySlip : Identity 
+namespace Objects
 {
-    public Employee Employee { get; set; }
-    public Period Period { get; set; }
-    public aAttendance Attendance { get; set; }
-    public PayData? Paydata { get; set; }
-    public Summary Summary { get; set; }
-    public List<ConfigItem> Settings { get; set; }
-    public User user { get; set; }
-}
-
-/// <summary>
-/// Earnings and deductions grouped by key; both maps start empty and NetPay may be unset.
-/// </summary>
-public class PayData
-{
-    public decimal? NetPay { get; set; }
-    public Dictionary<string, List<PayslipItem>> Earning { get; set; } = new();
-    public Dictionary<string, List<PayslipItem>> Deduction { get; set; } = new();
+    /// <summary>
+    /// One employee's pay for one period, bundling attendance, pay data, summary and settings.
+    /// </summary>
+    public class PaySlip : Identity
+    {
+        public Employee Employee { get; set; }
+        public Period Period { get; set; }
+        public Attendance Attendance { get; set; }
+        public PayData Paydata { get; set; }
+        public Summary Summary { get; set; }
+        public List<Setting> Settings { get; set; }
+        public User user { get; set; }
+    }
 }
