@@ -71,8 +71,7 @@ namespace Objects
             var _serializer = new XmlSerializer(typeof(Company));
             using (var _reader = new StringReader(xml))
             {
-                Company _company = (Company)_serializer.Deserialize(_reader);
-                return _company;
+                return (Company)_serializer.Deserialize(_reader);
             }
         }
     }

@@ -20,8 +20,7 @@ namespace Objects
             var result = new Documents();
             // Only direct children named "Document" are read, in document order; deeper or
             // differently named elements are skipped, and no match yields an empty collection.
-            var items = element.Elements("Document");
-            foreach (var item in items)
+            foreach (var item in element.Elements("Document"))
             {
                 result.Items.Add(Document.FromXml(item));
             }

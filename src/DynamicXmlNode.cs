@@ -40,9 +40,8 @@ public class DynamicXmlNode
     /// </summary>
     public DynamicXmlNode Path(string path)
     {
-        var nodes = path.Split('/');
         DynamicXmlNode current = this;
-        foreach (var part in nodes)
+        foreach (var part in path.Split('/'))
         {
             current = current?.Child(part);
             if (current == null) return null;
@@ -71,8 +70,7 @@ public class DynamicXmlNode
     {
         public static DynamicXmlNode Load(string xml)
         {
-            XDocument doc = XDocument.Parse(xml);
-            return DynamicXmlNode.FromXElement(doc.Root);
+            return DynamicXmlNode.FromXElement(XDocument.Parse(xml).Root);
         }
     }
 }

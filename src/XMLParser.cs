@@ -10,14 +10,12 @@ public static class XMLParser
 {
     public static XTree ParseXmlString(string xmlString,string section)
     {
-        XDocument xsampleDoc = XDocument.Parse(xmlString);
-        return ParseElements(xsampleDoc.Root,section);
+        return ParseElements(XDocument.Parse(xmlString).Root,section);
     }
 
     public static XTree ParseXmlFile(string filePath,string section)
     {
-        XDocument xsampleDoc = XDocument.Load(filePath);
-        return ParseElements(xsampleDoc.Root,section);
+        return ParseElements(XDocument.Load(filePath).Root,section);
     }
 
     /// <summary>
@@ -32,8 +30,7 @@ public static class XMLParser
         {
             foreach (var groupElement in xSectionElement.Elements("Group")) 
             {
-                var xGroup = ParseGroup(groupElement);
-                xTree.AddGroup(xGroup);
+                xTree.AddGroup(ParseGroup(groupElement));
             }
         }
         return xTree;
@@ -45,8 +42,7 @@ public static class XMLParser
         var xGroup = new XGroup(groupElement.Attribute("stringid")?.Value ?? "");
         foreach (var item in groupElement.Elements("Item"))
         {
-            var xItem = ParseItem(item);
-            xGroup.AddItem(xItem);
+            xGroup.AddItem(ParseItem(item));
         }
 
         return xGroup;

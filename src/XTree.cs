@@ -162,14 +162,8 @@ namespace Objects
         public bool IsWithin(Period other)
         {
             if (other == null) return false;
-            
-            DateTime s = this.DateStart;
-            DateTime e = this.DateEnd;
-            
-            DateTime os = other.DateStart;
-            DateTime oe = other.DateEnd;
 
-            return s >= os && e <=oe;
+            return DateStart >= other.DateStart && DateEnd <= other.DateEnd;
         }
 
         /// <summary>

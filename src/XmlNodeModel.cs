@@ -45,8 +45,7 @@ public class XmlNodeModel
     {
         public static XmlNodeModel Deserialize(string xml)
         {
-            XDocument doc = XDocument.Parse(xml);
-            return XmlNodeModel.FromXElement(doc.Root);
+            return XmlNodeModel.FromXElement(XDocument.Parse(xml).Root);
         }
     }
 }
