@@ -12,7 +12,7 @@ public abstract class IdentityModel {
     [XmlAttribute("name")]
     public string name { get; set; }
 
-    // Nově: pouze ID pro serializaci
+    // pouze ID pro serializaci
     [XmlAttribute("account")]
     public int accountid { get; set; }
 

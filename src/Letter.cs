@@ -21,7 +21,7 @@ public class Letter {
     [XmlAttribute("date", DataType = "date")]
     public DateTime date { get; set; }
 
-    // Nově: pouze ID pro serializaci
+    // pouze ID pro serializaci
     [XmlAttribute("account")]
     public int accountid { get; set; }
 

@@ -522,7 +522,7 @@ namespace Objects
             };
 
             foreach (var item in Items)
-                dto.Items.Add(item.ToDto(dto)); // ✅ Respektera parent-relationen
+                dto.Items.Add(item.ToDto(dto)); // Respektera parent-relationen
 
             return dto;
         }
